@@ -238,58 +238,68 @@ namespace gardetro
             // NameColHdr
             // 
             this.NameColHdr.Text = "Nom";
+            this.NameColHdr.Name = "Name";
             this.NameColHdr.Width = 180;
             // 
             // ArmorColHdr
             // 
             this.ArmorColHdr.Text = "Armure";
+            this.ArmorColHdr.Name = "Armor";
             this.ArmorColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.ArmorColHdr.Width = 50;
             // 
             // AttackColHdr
             // 
             this.AttackColHdr.Text = "Attaque";
+            this.AttackColHdr.Name = "Attack";
             this.AttackColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.AttackColHdr.Width = 50;
             // 
             // DamagesColHdr
             // 
             this.DamagesColHdr.Text = "Dégats";
+            this.DamagesColHdr.Name = "Damages";
             this.DamagesColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // DodgeColHdr
             // 
             this.DodgeColHdr.Text = "Esquive";
+            this.DodgeColHdr.Name = "Dodge";
             this.DodgeColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.DodgeColHdr.Width = 68;
             // 
             // RegenColHdr
             // 
             this.RegenColHdr.Text = "Régénération";
+            this.RegenColHdr.Name = "Regen";
             this.RegenColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.RegenColHdr.Width = 80;
             // 
             // MMColHdr
             // 
             this.MMColHdr.Text = "MM (%)";
+            this.MMColHdr.Name = "MM";
             this.MMColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.MMColHdr.Width = 65;
             // 
             // RMColHdr
             // 
             this.RMColHdr.Text = "RM (%)";
+            this.RMColHdr.Name = "RM";
             this.RMColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.RMColHdr.Width = 65;
             // 
             // TimeColHdr
             // 
             this.TimeColHdr.Text = "Temps";
+            this.TimeColHdr.Name = "Time";
             this.TimeColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.TimeColHdr.Width = 80;
             // 
             // VisionColHdr
             // 
             this.VisionColHdr.Text = "Vue";
+            this.VisionColHdr.Name = "Vision";
             this.VisionColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // FilterCtxMenu
@@ -458,12 +468,14 @@ namespace gardetro
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ZALLELOR - Equipe .Net 2 - Version 2.3.6";
-            this.Resize += new System.EventHandler(this.OnResize);
             this.FilterCtxMenu.ResumeLayout(false);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+            // Subscribed after the layout: autoscaling resizes the form before Main's constructor
+            // has measured the list's margins.
+            this.Resize += new System.EventHandler(this.OnResize);
 
         }
         #endregion

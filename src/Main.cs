@@ -20,6 +20,34 @@ namespace gardetro
 		private bool addingEquipment;
 		private unsafe ProjectEquip *pe;
 
+		public Main()
+		{
+			InitializeComponent();
+			diffWithBot = Size.Height - FilterList.Bottom;
+			diffWithRight = Size.Width - FilterList.Right;
+			fname = "new-zallelor-equip-mh.xml";
+			LoadInfo();
+		}
+
+		private void LoadInfo()
+		{
+			if(!File.Exists(fname))
+			{
+				XmlDocument empty = new XmlDocument();
+				empty.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?><MountyHall><Equipment /></MountyHall>");
+				empty.Save(fname);
+			}
+
+			mhEquip = new XmlDocument();
+			mhEquip.Load(fname);
+		}
+
+		private void DisposingDispose()
+		{
+			if(components != null)
+				components.Dispose();
+		}
+
 		private void OnResize(object sender, System.EventArgs e)
 		{
 			// diffWithBot and diffWithRight hold the margins kept between the list and the form
@@ -66,7 +94,7 @@ namespace gardetro
 		{
 			int index = lbCriterii.SelectedIndex;
 
-			if(index < lbCriterii.Items.Count-1)
+			if(index >= 0 && index < lbCriterii.Items.Count-1)
 			{
 				Object m = lbCriterii.SelectedItem;
 				lbCriterii.Items.RemoveAt(index);
@@ -272,6 +300,51 @@ namespace gardetro
       IntPtr ptr2 = new IntPtr(oPtr);
       Marshal.FreeHGlobal(ptr2);
     }
+
+		private unsafe void OnProcess(object sender, System.EventArgs e)
+		{
+			string[] criteria = {"Armure", "Attaque", "Dégats", "Esquive", "Régénération", "MM (%)", "RM (%)", "Malus Temps", "Vue"};
+			string[] columns = {"Armor", "Attack", "Damages", "Dodge", "Regen", "MM", "RM", "Time", "Vision"};
+
+			ArrayList cols = new ArrayList();
+			foreach(Object c in lbCriterii.CheckedItems)
+				cols.Add(FilterList.Columns[columns[Array.IndexOf(criteria, c.ToString())]].Index);
+
+			ArrayList candidates = new ArrayList();
+			foreach(ListViewItem lvi in FilterList.Items)
+			{
+				if(lvi.Checked)
+					candidates.Add(lvi);
+			}
+
+			pe = Module1.NewProjectEquip(candidates.Count, cols.Count);
+			for(int i = 0; i < candidates.Count; ++i)
+			{
+				ListViewItem lvi = (ListViewItem)candidates[i];
+				MarshalString(lvi.Group.Header, pe->slots + i);
+
+				// A pair "a:b" counts as a + b, an empty cell as 0.
+				for(int c = 0; c < cols.Count; ++c)
+				{
+					int value = 0;
+					foreach(string part in lvi.SubItems[(int)cols[c]].Text.Split(':'))
+					{
+						if(part.Length > 0)
+							value += int.Parse(part);
+					}
+					pe->values[i * cols.Count + c] = value;
+				}
+			}
+
+			foreach(ListViewItem lvi in FilterList.Items)
+				lvi.Selected = false;
+			for(int i = 0; i < candidates.Count; ++i)
+				((ListViewItem)candidates[i]).Selected = Module1.Wins(pe, i);
+
+			Module1.FreeProjectEquip(pe);
+			pe = null;
+			FilterList.Focus();
+		}
 
 		private void OnListItemChecked(object sender, ItemCheckedEventArgs e)
 		{

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -28,6 +29,32 @@ namespace gardetro
 		private System.Windows.Forms.Button button1;
 		private System.Windows.Forms.Button button2;
 		private System.ComponentModel.Container components = null;
+
+		public Template(string name, XmlNode nRef, string fname)
+		{
+			InitializeComponent();
+			this.nRef = nRef;
+			mhEquip = nRef.OwnerDocument;
+			this.fname = fname;
+
+			ListViewGroup group = TemplateList.Groups[0];
+			group.Header = name;
+
+			XmlDocument templates = new XmlDocument();
+			templates.Load(Path.Combine(Path.GetDirectoryName(typeof(Template).Assembly.Location), "templates.xml"));
+			foreach(XmlNode it in templates.GetElementsByTagName("Item"))
+			{
+				ListViewItem lvi = new ListViewItem(group);
+				foreach(ColumnHeader col in TemplateList.Columns)
+				{
+					ListViewItem.ListViewSubItem si = col.Index == 0 ? lvi.SubItems[0] : lvi.SubItems.Add("");
+					si.Name = col.Name;
+					if(it[col.Name] != null)
+						si.Text = it[col.Name].InnerText;
+				}
+				TemplateList.Items.Add(lvi);
+			}
+		}
       
 		private void OnOK(object sender, System.EventArgs e)
         {
@@ -107,9 +134,10 @@ namespace gardetro
                             else n2=0;
 
                             string sI=o_Item.SubItems[i].Text;
-                            // Only the left half of the variant's "a:b" is added; the right half
-                            // stays the reference's value, e.g. "2:1" on "3:4" gives "5:4".
+                            // Both halves of the variant's "a:b" are added, e.g. "2:1" on "3:4"
+                            // gives "5:5".
                             n1+=int.Parse(sI.Substring(0, sI.IndexOf(":")));
+                            n2+=int.Parse(sI.Substring(sI.LastIndexOf(":")+1));
 
                             nProp.InnerText=n1.ToString()+":"+n2.ToString();
                         }
@@ -215,29 +243,38 @@ namespace gardetro
             this.TemplateList.View = System.Windows.Forms.View.Details;
 
             this.NameColHdr.Text = "Nom du template";
+            this.NameColHdr.Name = "Name";
             this.NameColHdr.Width = 180;
             this.ArmorColHdr.Text = "Armure";
+            this.ArmorColHdr.Name = "Armor";
             this.ArmorColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.ArmorColHdr.Width = 50;
             this.AttackColHdr.Text = "Attaque";
+            this.AttackColHdr.Name = "Attack";
             this.AttackColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.AttackColHdr.Width = 50;
             this.DodgeColHdr.Text = "Esquive";
+            this.DodgeColHdr.Name = "Dodge";
             this.DodgeColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.DodgeColHdr.Width = 68;
             this.RegenColHdr.Text = "Régénération";
+            this.RegenColHdr.Name = "Regen";
             this.RegenColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.RegenColHdr.Width = 80;
             this.MMColHdr.Text = "MM %";
+            this.MMColHdr.Name = "MM";
             this.MMColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.MMColHdr.Width = 65;
             this.RMColHdr.Text = "RM %";
+            this.RMColHdr.Name = "RM";
             this.RMColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.RMColHdr.Width = 65;
             this.TimeColHdr.Text = "Temps";
+            this.TimeColHdr.Name = "Time";
             this.TimeColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.TimeColHdr.Width = 80;
             this.VisionColHdr.Text = "Vue";
+            this.VisionColHdr.Name = "Vision";
             this.VisionColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 
             // 
@@ -274,6 +311,7 @@ namespace gardetro
             // DamagesColHdr
             // 
             this.DamagesColHdr.Text = "Dégats";
+            this.DamagesColHdr.Name = "Damages";
             this.DamagesColHdr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // Template

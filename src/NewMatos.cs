@@ -1,0 +1,208 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Xml;
+
+
+namespace gardetro
+{
+	public class NewMatos : System.Windows.Forms.Form
+	{
+		// The child elements of an Item, in the order of Main's columns; the nine values follow
+		// the name.
+		private static readonly string[] columns = {"Name", "Armor", "Attack", "Damages", "Dodge", "Regen", "MM", "RM", "Time", "Vision"};
+		private static readonly string[] labels = {"Armure", "Attaque", "Dégats", "Esquive", "Régénération", "MM (%)", "RM (%)", "Malus Temps", "Vue"};
+
+		private XmlDocument mhEquip;
+		private string fname;
+
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.TextBox tbName;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.ComboBox cbType;
+		private System.Windows.Forms.Label[] ValueLabels;
+		private System.Windows.Forms.TextBox[] ValueBoxes;
+		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button button2;
+		private System.ComponentModel.Container components = null;
+
+		public NewMatos(string name, string type, string fname)
+		{
+			InitializeComponent();
+			mhEquip = new XmlDocument();
+			mhEquip.Load(fname);
+			this.fname = fname;
+			tbName.Text = name;
+			cbType.SelectedItem = type;
+		}
+
+		public NewMatos(string name, XmlNode node, string fname)
+		{
+			InitializeComponent();
+			mhEquip = node.OwnerDocument;
+			this.fname = fname;
+			tbName.Text = name;
+			cbType.SelectedItem = node.Attributes["Type"].Value;
+			for(int i = 0; i < ValueBoxes.Length; i++)
+			{
+				if(node[columns[i + 1]] != null)
+					ValueBoxes[i].Text = node[columns[i + 1]].InnerText;
+			}
+		}
+
+		private void OnOK(object sender, System.EventArgs e)
+		{
+			if(tbName.Text.Length == 0)
+			{
+				DialogResult = DialogResult.None;
+				return;
+			}
+
+			XmlElement item = mhEquip.CreateElement("Item");
+			item.SetAttribute("Type", cbType.Text);
+			item.SetAttribute("Visible", "1");
+			item.SetAttribute("Checked", "1");
+			for(int i = 0; i < columns.Length; i++)
+			{
+				XmlNode nProp = mhEquip.CreateElement(columns[i]);
+				nProp.InnerText = i == 0 ? tbName.Text : ValueBoxes[i - 1].Text;
+				item.AppendChild(nProp);
+			}
+
+			mhEquip["MountyHall"]["Equipment"].AppendChild(item);
+			mhEquip.Save(fname);
+		}
+
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				try
+				{
+					if(components != null)
+					{
+						components.Dispose();
+					}
+				}
+				finally
+				{
+					base.Dispose( disposing );
+				}
+			}
+			else
+				base.Dispose( false );
+		}
+
+		private void InitializeComponent()
+		{
+			this.label1 = new System.Windows.Forms.Label();
+			this.tbName = new System.Windows.Forms.TextBox();
+			this.label2 = new System.Windows.Forms.Label();
+			this.cbType = new System.Windows.Forms.ComboBox();
+			this.ValueLabels = new System.Windows.Forms.Label[labels.Length];
+			this.ValueBoxes = new System.Windows.Forms.TextBox[labels.Length];
+			this.button1 = new System.Windows.Forms.Button();
+			this.button2 = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// label1
+			// 
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(16, 16);
+			this.label1.Name = "label1";
+			this.label1.Text = "Nom";
+			// 
+			// tbName
+			// 
+			this.tbName.Location = new System.Drawing.Point(112, 12);
+			this.tbName.Name = "tbName";
+			this.tbName.Size = new System.Drawing.Size(168, 20);
+			this.tbName.TabIndex = 0;
+			// 
+			// label2
+			// 
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(16, 44);
+			this.label2.Name = "label2";
+			this.label2.Text = "Type";
+			// 
+			// cbType
+			// 
+			this.cbType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cbType.Items.AddRange(new object[] {
+			"Tête",
+			"Cou",
+			"Main Gauche",
+			"Main Droite",
+			"Les Deux",
+			"Torse",
+			"Pieds"});
+			this.cbType.Location = new System.Drawing.Point(112, 40);
+			this.cbType.Name = "cbType";
+			this.cbType.Size = new System.Drawing.Size(168, 21);
+			this.cbType.TabIndex = 1;
+			// 
+			// ValueLabels, ValueBoxes
+			// 
+			for(int i = 0; i < labels.Length; i++)
+			{
+				this.ValueLabels[i] = new System.Windows.Forms.Label();
+				this.ValueLabels[i].AutoSize = true;
+				this.ValueLabels[i].Location = new System.Drawing.Point(16, 76 + 28 * i);
+				this.ValueLabels[i].Text = labels[i];
+				this.ValueBoxes[i] = new System.Windows.Forms.TextBox();
+				this.ValueBoxes[i].Location = new System.Drawing.Point(112, 72 + 28 * i);
+				this.ValueBoxes[i].Name = columns[i + 1];
+				this.ValueBoxes[i].Size = new System.Drawing.Size(168, 20);
+				this.ValueBoxes[i].TabIndex = 2 + i;
+				this.Controls.Add(this.ValueLabels[i]);
+				this.Controls.Add(this.ValueBoxes[i]);
+			}
+			// 
+			// button1
+			// 
+			this.button1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.button1.Location = new System.Drawing.Point(200, 328);
+			this.button1.Name = "button1";
+			this.button1.Size = new System.Drawing.Size(80, 24);
+			this.button1.TabIndex = 12;
+			this.button1.Text = "&Annuler";
+			this.button1.UseVisualStyleBackColor = true;
+			// 
+			// button2
+			// 
+			this.button2.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.button2.Location = new System.Drawing.Point(112, 328);
+			this.button2.Name = "button2";
+			this.button2.Size = new System.Drawing.Size(80, 24);
+			this.button2.TabIndex = 11;
+			this.button2.Text = "&Ajouter";
+			this.button2.UseVisualStyleBackColor = true;
+			this.button2.Click += new System.EventHandler(OnOK);
+			// 
+			// NewMatos
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(296, 364);
+			this.Controls.Add(this.button2);
+			this.Controls.Add(this.button1);
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.tbName);
+			this.Controls.Add(this.label2);
+			this.Controls.Add(this.cbType);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "NewMatos";
+			this.ShowIcon = false;
+			this.ShowInTaskbar = false;
+			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+			this.Text = "Ajouter équipement";
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+	}
+}
