@@ -20,6 +20,10 @@ namespace gardetro
 		private bool addingEquipment;
 		private unsafe ProjectEquip *pe;
 
+		// The criteria of lbCriterii and the list column (Item child) that each one reads.
+		internal static readonly string[] criteria = {"Armure", "Attaque", "Dégats", "Esquive", "Régénération", "MM (%)", "RM (%)", "Malus Temps", "Vue"};
+		internal static readonly string[] columns = {"Armor", "Attack", "Damages", "Dodge", "Regen", "MM", "RM", "Time", "Vision"};
+
 		public Main()
 		{
 			InitializeComponent();
@@ -303,9 +307,6 @@ namespace gardetro
 
 		private unsafe void OnProcess(object sender, System.EventArgs e)
 		{
-			string[] criteria = {"Armure", "Attaque", "Dégats", "Esquive", "Régénération", "MM (%)", "RM (%)", "Malus Temps", "Vue"};
-			string[] columns = {"Armor", "Attack", "Damages", "Dodge", "Regen", "MM", "RM", "Time", "Vision"};
-
 			ArrayList cols = new ArrayList();
 			foreach(Object c in lbCriterii.CheckedItems)
 				cols.Add(FilterList.Columns[columns[Array.IndexOf(criteria, c.ToString())]].Index);
@@ -337,9 +338,7 @@ namespace gardetro
 			}
 
 			foreach(ListViewItem lvi in FilterList.Items)
-				lvi.Selected = false;
-			for(int i = 0; i < candidates.Count; ++i)
-				((ListViewItem)candidates[i]).Selected = Module1.Wins(pe, i);
+				lvi.Selected = candidates.Contains(lvi) && Module1.Wins(pe, candidates.IndexOf(lvi));
 
 			Module1.FreeProjectEquip(pe);
 			pe = null;

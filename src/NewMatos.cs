@@ -9,11 +9,6 @@ namespace gardetro
 {
 	public class NewMatos : System.Windows.Forms.Form
 	{
-		// The child elements of an Item, in the order of Main's columns; the nine values follow
-		// the name.
-		private static readonly string[] columns = {"Name", "Armor", "Attack", "Damages", "Dodge", "Regen", "MM", "RM", "Time", "Vision"};
-		private static readonly string[] labels = {"Armure", "Attaque", "Dégats", "Esquive", "Régénération", "MM (%)", "RM (%)", "Malus Temps", "Vue"};
-
 		private XmlDocument mhEquip;
 		private string fname;
 
@@ -46,8 +41,8 @@ namespace gardetro
 			cbType.SelectedItem = node.Attributes["Type"].Value;
 			for(int i = 0; i < ValueBoxes.Length; i++)
 			{
-				if(node[columns[i + 1]] != null)
-					ValueBoxes[i].Text = node[columns[i + 1]].InnerText;
+				if(node[Main.columns[i]] != null)
+					ValueBoxes[i].Text = node[Main.columns[i]].InnerText;
 			}
 		}
 
@@ -63,12 +58,9 @@ namespace gardetro
 			item.SetAttribute("Type", cbType.Text);
 			item.SetAttribute("Visible", "1");
 			item.SetAttribute("Checked", "1");
-			for(int i = 0; i < columns.Length; i++)
-			{
-				XmlNode nProp = mhEquip.CreateElement(columns[i]);
-				nProp.InnerText = i == 0 ? tbName.Text : ValueBoxes[i - 1].Text;
-				item.AppendChild(nProp);
-			}
+			item.AppendChild(mhEquip.CreateElement("Name")).InnerText = tbName.Text;
+			for(int i = 0; i < Main.columns.Length; i++)
+				item.AppendChild(mhEquip.CreateElement(Main.columns[i])).InnerText = ValueBoxes[i].Text;
 
 			mhEquip["MountyHall"]["Equipment"].AppendChild(item);
 			mhEquip.Save(fname);
@@ -100,8 +92,8 @@ namespace gardetro
 			this.tbName = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.cbType = new System.Windows.Forms.ComboBox();
-			this.ValueLabels = new System.Windows.Forms.Label[labels.Length];
-			this.ValueBoxes = new System.Windows.Forms.TextBox[labels.Length];
+			this.ValueLabels = new System.Windows.Forms.Label[Main.criteria.Length];
+			this.ValueBoxes = new System.Windows.Forms.TextBox[Main.criteria.Length];
 			this.button1 = new System.Windows.Forms.Button();
 			this.button2 = new System.Windows.Forms.Button();
 			this.SuspendLayout();
@@ -145,15 +137,15 @@ namespace gardetro
 			// 
 			// ValueLabels, ValueBoxes
 			// 
-			for(int i = 0; i < labels.Length; i++)
+			for(int i = 0; i < Main.criteria.Length; i++)
 			{
 				this.ValueLabels[i] = new System.Windows.Forms.Label();
 				this.ValueLabels[i].AutoSize = true;
 				this.ValueLabels[i].Location = new System.Drawing.Point(16, 76 + 28 * i);
-				this.ValueLabels[i].Text = labels[i];
+				this.ValueLabels[i].Text = Main.criteria[i];
 				this.ValueBoxes[i] = new System.Windows.Forms.TextBox();
 				this.ValueBoxes[i].Location = new System.Drawing.Point(112, 72 + 28 * i);
-				this.ValueBoxes[i].Name = columns[i + 1];
+				this.ValueBoxes[i].Name = Main.columns[i];
 				this.ValueBoxes[i].Size = new System.Drawing.Size(168, 20);
 				this.ValueBoxes[i].TabIndex = 2 + i;
 				this.Controls.Add(this.ValueLabels[i]);
