@@ -338,7 +338,10 @@ namespace gardetro
 			}
 
 			foreach(ListViewItem lvi in FilterList.Items)
-				lvi.Selected = candidates.Contains(lvi) && Module1.Wins(pe, candidates.IndexOf(lvi));
+			{
+				int i = candidates.IndexOf(lvi);
+				lvi.Selected = i >= 0 && Module1.Wins(pe, i);
+			}
 
 			Module1.FreeProjectEquip(pe);
 			pe = null;

@@ -37,8 +37,8 @@ namespace NativeInterop
 			ProjectEquip* pe = (ProjectEquip*)Marshal.AllocHGlobal(sizeof(ProjectEquip)).ToPointer();
 			pe->count = count;
 			pe->criteria = criteria;
-			pe->slots = (NativeString*)Marshal.AllocHGlobal(Math.Max(count, 1) * sizeof(NativeString)).ToPointer();
-			pe->values = (int*)Marshal.AllocHGlobal(Math.Max(count * criteria, 1) * sizeof(int)).ToPointer();
+			pe->slots = (NativeString*)Marshal.AllocHGlobal(count * sizeof(NativeString)).ToPointer();
+			pe->values = (int*)Marshal.AllocHGlobal(count * criteria * sizeof(int)).ToPointer();
 			return pe;
 		}
 
