@@ -259,14 +259,11 @@ namespace gardetro
 			XmlNodeList subnodes;
 
 			string last = null;
-			foreach(ListViewItem lvi in FilterList.Items)
+			foreach(Object slot in lbFilter.CheckedItems)
 			{
-				// Items are grouped by slot, so a group header equal to the previous one is
-				// skipped to scan the XML once per group rather than once per item.
-				if(last != null && last == lvi.Group.Header)
-					continue;
-
-				last = lvi.Group.Header;
+				// Each checked slot is scanned once, listed or not: a slot whose items are all
+				// hidden has no row left in the list.
+				last = slot.ToString();
 
 				subnodes = mhEquip.GetElementsByTagName("Item");
 				foreach(XmlNode xn in subnodes)

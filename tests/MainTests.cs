@@ -108,6 +108,14 @@ namespace gardetro.Tests
 				Assert.True(Fixture.Get<ContextMenuStrip>(f.main, "FilterCtxMenu").Items[4].Enabled);
 				Fixture.Call(f.main, "OnShowHidden", null, EventArgs.Empty);
 				Assert.Equal(new[] {"Casque", "Heaume", "Chapeau"}, f.Names());
+
+				// A checked slot whose items are all hidden has no row left, yet shows them again.
+				foreach(ListViewItem lvi in f.List.Items)
+					lvi.Selected = true;
+				Fixture.Call(f.main, "OnHideEquipment", null, EventArgs.Empty);
+				Assert.Empty(f.Names());
+				Fixture.Call(f.main, "OnShowHidden", null, EventArgs.Empty);
+				Assert.Equal(new[] {"Casque", "Heaume", "Chapeau"}, f.Names());
 			}
 		}
 
