@@ -154,7 +154,7 @@ namespace gardetro
             this.CriteriaDown.Size = new System.Drawing.Size(24, 32);
             this.CriteriaDown.TabIndex = 3;
             this.CriteriaDown.UseVisualStyleBackColor = true;
-            this.CriteriaDown.Click += new System.EventHandler(this.CritriaGoDown);
+            this.CriteriaDown.Click += new System.EventHandler(this.CriteriaGoDown);
             // 
             // label2
             // 

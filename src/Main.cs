@@ -94,7 +94,7 @@ namespace gardetro
 			}
 		}
 
-		private void CritriaGoDown(object sender, System.EventArgs e)
+		private void CriteriaGoDown(object sender, System.EventArgs e)
 		{
 			int index = lbCriterii.SelectedIndex;
 
