@@ -297,7 +297,7 @@ namespace gardetro
       IntPtr ptr = Marshal.StringToHGlobalUni(s);
       char* oPtr = (char*)ptr.ToPointer();
 
-      Module1.ali(os, oPtr);
+      Native.CopyString(os, oPtr);
       IntPtr ptr2 = new IntPtr(oPtr);
       Marshal.FreeHGlobal(ptr2);
     }
@@ -315,7 +315,7 @@ namespace gardetro
 					candidates.Add(lvi);
 			}
 
-			pe = Module1.NewProjectEquip(candidates.Count, cols.Count);
+			pe = Native.NewProjectEquip(candidates.Count, cols.Count);
 			for(int i = 0; i < candidates.Count; ++i)
 			{
 				ListViewItem lvi = (ListViewItem)candidates[i];
@@ -337,10 +337,10 @@ namespace gardetro
 			foreach(ListViewItem lvi in FilterList.Items)
 			{
 				int i = candidates.IndexOf(lvi);
-				lvi.Selected = i >= 0 && Module1.Wins(pe, i);
+				lvi.Selected = i >= 0 && Native.Wins(pe, i);
 			}
 
-			Module1.FreeProjectEquip(pe);
+			Native.FreeProjectEquip(pe);
 			pe = null;
 			FilterList.Focus();
 		}

@@ -19,9 +19,9 @@ namespace NativeInterop
 		public int* values;
 	}
 
-	public static unsafe class Module1
+	public static unsafe class Native
 	{
-		public static void ali(NativeString* os, char* s)
+		public static void CopyString(NativeString* os, char* s)
 		{
 			int len = 0;
 			while(s[len] != '\0')
