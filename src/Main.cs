@@ -144,7 +144,7 @@ namespace gardetro
 
 			ListViewItem lvi;
 
-			XmlNode root, node;
+			XmlNode node;
 			ListViewGroup group = null;
 
 			IEnumerator groupEnum = FilterList.Groups.GetEnumerator();
@@ -157,10 +157,8 @@ namespace gardetro
 					break;
 			}
 
-			foreach(XmlNode it in mhEquip.GetElementsByTagName("Item"))
+			foreach(XmlNode root in mhEquip.GetElementsByTagName("Item"))
 			{
-				root = it;
-
 				// An Item missing the Type, Visible or Checked attribute throws here and is
 				// skipped without being listed.
 				try
@@ -223,15 +221,7 @@ namespace gardetro
         FilterCtxMenu.Items[6].Enabled = FilterList.SelectedIndices.Count != 0; //supprimer
 
         // The menu is placed at the screen cursor position converted to form coordinates.
-        Cursor cur = this.Cursor;
-        Point p2 = Cursor.Position;
-        cur = this.Cursor;
-        Point p1 = Cursor.Position;
-
-        Point point = new Point(p1.X, p2.Y);
-        Point loc = point;
-        Point ptLoc = this.PointToClient(loc);
-        this.FilterCtxMenu.Show(this, ptLoc);
+        this.FilterCtxMenu.Show(this, this.PointToClient(Cursor.Position));
       }
     }
 
@@ -256,21 +246,15 @@ namespace gardetro
 
 		private void OnShowHidden(object sender, System.EventArgs e)
 		{		
-			XmlNodeList subnodes;
-
-			string last = null;
 			foreach(Object slot in lbFilter.CheckedItems)
 			{
 				// Each checked slot is scanned once, listed or not: a slot whose items are all
 				// hidden has no row left in the list.
-				last = slot.ToString();
-
-				subnodes = mhEquip.GetElementsByTagName("Item");
-				foreach(XmlNode xn in subnodes)
+				foreach(XmlNode xn in mhEquip.GetElementsByTagName("Item"))
 				{ 
 					try
 					{
-						if(xn.Attributes["Type"].Value == last &&
+						if(xn.Attributes["Type"].Value == slot.ToString() &&
 						   xn.Attributes["Visible"].Value == "0")
 						{
 							xn.Attributes["Visible"].Value = "1";
@@ -298,8 +282,7 @@ namespace gardetro
       char* oPtr = (char*)ptr.ToPointer();
 
       Native.CopyString(os, oPtr);
-      IntPtr ptr2 = new IntPtr(oPtr);
-      Marshal.FreeHGlobal(ptr2);
+      Marshal.FreeHGlobal(ptr);
     }
 
 		private unsafe void OnProcess(object sender, System.EventArgs e)
