@@ -462,7 +462,7 @@ namespace gardetro
 			UpdateFilterList(-1);
 		}
 
-		override protected void Dispose([MarshalAs(UnmanagedType.U1)]bool bDisposing)
+		override protected void Dispose(bool bDisposing)
 		{
 			if(bDisposing)
 			{
