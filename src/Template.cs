@@ -133,11 +133,10 @@ namespace gardetro
                             if (p.Length>0) n2=int.Parse(p.Substring(p.LastIndexOf(":")+1));
                             else n2=0;
 
-                            string sI=o_Item.SubItems[i].Text;
                             // Both halves of the variant's "a:b" are added, e.g. "2:1" on "3:4"
                             // gives "5:5".
-                            n1+=int.Parse(sI.Substring(0, sI.IndexOf(":")));
-                            n2+=int.Parse(sI.Substring(sI.LastIndexOf(":")+1));
+                            n1+=int.Parse(SiItem.Text.Substring(0, SiItem.Text.IndexOf(":")));
+                            n2+=int.Parse(SiItem.Text.Substring(SiItem.Text.LastIndexOf(":")+1));
 
                             nProp.InnerText=n1.ToString()+":"+n2.ToString();
                         }
